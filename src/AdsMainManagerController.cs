@@ -168,9 +168,7 @@ public class AdsMainManagerController : MonoBehaviour
             }
 
             Analytics.MonoSingleton<Analytics.Flurry>.Instance.LogEvent("ADShow Banner Mopub");
-            // Shows a MoPub ad with the interstitial selection id under the banner log event. The
-            // round-robin banner path uses the banner id instead.
-            MoPubAds.showAd(MoPubAds._interstitialOnSelectionId);
+            MoPubAds.showAd(MoPubAds._bannerAdUnitId);
             return true;
         }
         else

@@ -39,9 +39,9 @@ public class Flower_Triggering_Script : MonoBehaviour
 		Cam_Bool = false;
 		Cam_Switcher = 1;
 
-		// Starting at -1 keeps every follow branch in Update idle. C# remainder keeps the sign, so
-		// -1 % 3 stays -1, and the first button press gives 0.
-		switcher = -1;
+		// Starts at 0, so the first entry follows stunt point one and the button cycles on from
+		// there.
+		switcher = 0;
 	}
 	
 	// Update is called once per frame

@@ -40,9 +40,9 @@ public class Level_Selection_Script : MonoBehaviour
 		print ("Level Slection Quality Vlaue" + Singleton_Cls.Instance.quality_Integer);
 
 
-		// Saves 0 in place of a negative value. The unlock loop would open nothing either way.
-		if (PlayerPrefs.GetInt ("Level_To_Load") < 0) {
-			PlayerPrefs.SetInt ("Level_To_Load", 0);
+		// Saves 1 in place of any value below 1, so the first level is open on a fresh install.
+		if (PlayerPrefs.GetInt ("Level_To_Load") < 1) {
+			PlayerPrefs.SetInt ("Level_To_Load", 1);
 		}
 
 		if (PlayerPrefs.GetInt ("Level_To_Load") == 32) {

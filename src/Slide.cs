@@ -113,7 +113,7 @@ public class AudioScript: MonoBehaviour
 	}
     public void playMailBoxSound()
     {
-			CompleteClickSource.Play ();
+			MailBoxSource.Play ();
     }
     public void playMetalFenceSound()
     {
