@@ -6,9 +6,10 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 SceneManager.sceneLoaded += Scenes.Build;
+Step("Splash");
 SceneManager.LoadScene(Scenes.Splash);
 Engine.Frame();
-Step("Splash: quality " + Singleton_Cls.Instance.quality_Integer + ", sound " + Singleton_Cls.Instance.Sound_Mode);
+Console.WriteLine("settings: quality " + Singleton_Cls.Instance.quality_Integer + ", sound " + Singleton_Cls.Instance.Sound_Mode);
 Engine.Run(3.1f);
 
 Step("Main menu");
