@@ -29,6 +29,8 @@ Engine.Frame();
 
 Level_Selection_Script levels = Scenes.Find<Level_Selection_Script>("Level_Selection");
 Step("Level selection: open levels " + Open(levels));
+Engine.Run(1f);
+Console.WriteLine("arrow bobbed up to " + levels.Arrow.transform.localPosition);
 ads.hide_Banner();
 levels.LoadLevel(1);
 levels.StartCoroutine("Move_To_Game_Play");
@@ -70,6 +72,9 @@ GameObject.Find("Blue_Slide").SendMessage("OnTriggerEnter", GameObject.FindGameO
 Engine.Frame();
 GameObject figure = GameObject.FindGameObjectWithTag("Following_Camera");
 Console.WriteLine(figure.name + " at " + figure.transform.position + ", red camera at " + GameObject.Find("Red_Camera").transform.position);
+GameObject.Find("Script_Holder").GetComponent<Flower_Triggering_Script_Real>().Starting_Cam_Pos_Change_Pressed();
+Engine.Frame();
+Console.WriteLine("red camera at " + GameObject.Find("Red_Camera").transform.position);
 
 Step("Stunt");
 GameObject.Find("Stunt_Trigger").SendMessage("OnTriggerEnter", figure.GetComponent<Collider>());
@@ -89,6 +94,7 @@ Step("Underwater");
 GameObject.Find("Underwater_Trigger").SendMessage("OnTriggerEnter", figure.GetComponent<Collider>());
 Engine.Run(1f);
 Console.WriteLine("skybox " + RenderSettings.skybox.name + " turned to " + RenderSettings.skybox.GetFloat("_Rotation"));
+Console.WriteLine("water texture offset " + GameObject.Find("Real_Water").GetComponent<Renderer>().material.GetTextureOffset("_MainTex").y);
 
 Step("Pause and resume");
 Buttons_Script buttons = Scenes.Find<Buttons_Script>("Buttons");
