@@ -105,7 +105,7 @@ namespace StartApp
 	public static class StartAppWrapper
 	{
 		public enum BannerType { STANDARD }
-		public enum BannerPosition { BOTTOM, TOP }
+		public enum BannerPosition { BOTTOM }
 
 		static readonly HashSet<BannerPosition> banners = new HashSet<BannerPosition>();
 
