@@ -103,7 +103,12 @@ public class Buttons_Script : MonoBehaviour {
 
 		AudioListener.volume = 1;
 
-        RCC_Cenvas.SetActive(true);
+        // Shows the canvas again only if the pause hid it.
+        if (RCC_Is_Avalaible)
+        {
+            RCC_Cenvas.SetActive(true);
+            RCC_Is_Avalaible = false;
+        }
 		AudioListener.volume = 1;
 		
 		Pause_Panel.SetActive (false);

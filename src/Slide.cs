@@ -218,6 +218,7 @@ public class Blue_Slide_Script : MonoBehaviour {
                     Player_Cam_4.SetActive(false);
                     Camera.SetActive(true);
                     Camera.GetComponent<SmoothFollow>().enabled = true;
+                    Slide_Cmaera_button.SetActive(true);
                 }
                 if (PlayerPrefs.GetInt("Rag_Doll_Mode") == 1 && PlayerPrefs.GetInt("Back_Pose") == 2)
                 {
@@ -232,6 +233,7 @@ public class Blue_Slide_Script : MonoBehaviour {
                     Player_Cam_4.SetActive(false);
                     Camera.SetActive(true);
                     Camera.GetComponent<SmoothFollow>().enabled = true;
+                    Slide_Cmaera_button.SetActive(true);
                 }
                 if (PlayerPrefs.GetInt("Rag_Doll_Mode") == 2 && PlayerPrefs.GetInt("Back_Pose") == 1)
                 {
@@ -268,7 +270,7 @@ public class Blue_Slide_Script : MonoBehaviour {
                     Instanvce.gameObject.transform.position = this_Slide_Initaial_Animation_Belly_Point.transform.position;
                     Instanvce.gameObject.transform.rotation = this_Slide_Initaial_Animation_Belly_Point.transform.rotation;
                     Instanvce.GetComponent<Animator>().SetBool("Decision", false);
-                    print("animator value = " + Remy_Belly_AC.GetComponent<Animator>().GetBool("Decision"));
+                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     gameObject.tag = "Untagged";
                     Player_Cam_1.SetActive(false);
@@ -324,7 +326,7 @@ public class Blue_Slide_Script : MonoBehaviour {
                     Instanvce.gameObject.transform.position = this_Slide_Initial_Back_Point.transform.position;
                     Instanvce.gameObject.transform.rotation = this_Slide_Initial_Back_Point.transform.rotation;
                     Instanvce.GetComponent<Animator>().SetBool("Decision", true);
-                    print("animator value = " + Strange_1_Belly_AC.GetComponent<Animator>().GetBool("Decision"));
+                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     gameObject.tag = "Untagged";
                     Player_Cam_1.SetActive(false);
@@ -345,7 +347,7 @@ public class Blue_Slide_Script : MonoBehaviour {
                     col.gameObject.SetActive(false);
                     gameObject.tag = "Untagged";
                     Instanvce.GetComponent<Animator>().SetBool("Decision", false);
-                    print("animator value = " + Strange_1_Belly_AC.GetComponent<Animator>().GetBool("Decision"));
+                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
                     Player_Cam_1.SetActive(false);
                     Player_Cam_2.SetActive(false);
                     Player_Cam_3.SetActive(false);
@@ -400,7 +402,7 @@ public class Blue_Slide_Script : MonoBehaviour {
                     Instanvce.gameObject.transform.rotation = this_Slide_Initial_Back_Point.transform.rotation;
                     gameObject.tag = "Untagged";
                     Instanvce.GetComponent<Animator>().SetBool("Decision", true);
-                    print("animator value = " + Malcolm_Belly_AC.GetComponent<Animator>().GetBool("Decision"));
+                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     Player_Cam_1.SetActive(false);
                     Player_Cam_2.SetActive(false);
@@ -419,7 +421,7 @@ public class Blue_Slide_Script : MonoBehaviour {
                     Instanvce.gameObject.transform.rotation = this_Slide_Initaial_Animation_Belly_Point.transform.rotation;
                     gameObject.tag = "Untagged";
                     Instanvce.GetComponent<Animator>().SetBool("Decision", false);
-                    print("animator value = " + Malcolm_Belly_AC.GetComponent<Animator>().GetBool("Decision"));
+                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     Player_Cam_1.SetActive(false);
                     Player_Cam_2.SetActive(false);
@@ -475,7 +477,7 @@ public class Blue_Slide_Script : MonoBehaviour {
                     Instanvce.gameObject.transform.rotation = this_Slide_Initial_Back_Point.transform.rotation;
                     gameObject.tag = "Untagged";
                     Instanvce.GetComponent<Animator>().SetBool("Decision", true);
-                    print("animator value = " + Strange_2_Belly_AC.GetComponent<Animator>().GetBool("Decision"));
+                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     Player_Cam_1.SetActive(false);
                     Player_Cam_2.SetActive(false);
@@ -494,7 +496,7 @@ public class Blue_Slide_Script : MonoBehaviour {
                     Instanvce.gameObject.transform.rotation = this_Slide_Initaial_Animation_Belly_Point.transform.rotation;
                     gameObject.tag = "Untagged";
                     Instanvce.GetComponent<Animator>().SetBool("Decision", false);
-                    print("animator value = " + Strange_2_Belly_AC.GetComponent<Animator>().GetBool("Decision"));
+                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     Player_Cam_1.SetActive(false);
                     Player_Cam_2.SetActive(false);

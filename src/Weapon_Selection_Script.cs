@@ -98,14 +98,12 @@ public class Weapon_Selection_Script : MonoBehaviour
 
 
 		// Keeps Checker from going negative, since a negative % would match no branch. Example
-		// with four entries: Checker 0 becomes 4 + 0 + 0 = 4, showing index 0; Checker -1 cannot
-		// occur as it is corrected at 0.
+		// with four entries: Checker 0 becomes 4 + 0 = 4, showing index 0, and Checker -1 becomes
+		// 4 - 1 = 3, wrapping to the last one.
 		if ( Checker <= 0 )
 		{
 			int a = 0;
 			a = Vehicles.Length + Checker ;
-			Checker = System.Math.Abs(Checker);
-			a += Checker;
 			Checker = a;
 		}
 		

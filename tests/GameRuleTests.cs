@@ -50,14 +50,13 @@ public class FpsReaderRuleTests : GameTest
 public class MenuRuleTests : GameTest
 {
 	[Fact]
-	public void Right_wraps_from_the_fourth_character_to_the_first_and_left_back_to_the_fourth()
+	public void Left_wraps_from_the_first_character_to_the_fourth_and_right_back_to_the_first()
 	{
 		Load("Player_Selection_Scene");
 		Weapon_Selection_Script characters = Scenes.Find<Weapon_Selection_Script>("Weapon_Selection");
-		for (int i = 0; i < 4; i++)
-		{
-			characters.Right_Button_Pressed();
-		}
+		characters.Left_Button_Pressed();
+		Assert.Equal("Character_4", Shown(characters.Vehicles));
+		characters.Right_Button_Pressed();
 		Assert.Equal("Character_1", Shown(characters.Vehicles));
 		characters.Left_Button_Pressed();
 		Assert.Equal("Character_4", Shown(characters.Vehicles));

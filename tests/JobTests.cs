@@ -120,15 +120,18 @@ public class JobTests : GameTest
 		Assert.Contains("AdMob: request smart banner", printed.ToString());
 	}
 
-	[Fact]
-	public void The_player_entering_the_slide_becomes_the_chosen_ragdoll_followed_by_the_slide_camera()
+	[Theory]
+	[InlineData(1, "Remy_Ragdoll(Clone)")]
+	[InlineData(4, "Strange_2_Ragdoll(Clone)")]
+	public void The_player_entering_the_slide_becomes_the_chosen_ragdoll_followed_by_the_slide_camera(int gun, string name)
 	{
-		Game_Play_Script play = StartLevel(4, 1, 2);
+		Game_Play_Script play = StartLevel(gun, 1, 2);
 		GameObject figure = EnterSlide();
-		Assert.Equal("Strange_2_Ragdoll(Clone)", figure.name);
+		Assert.Equal(name, figure.name);
 		Near(GameObject.Find("Belly_Point").transform.position, figure.transform.position);
-		Assert.False(play.Dummy4.activeSelf || play.Dummy4_Camera.activeSelf);
+		Assert.Equal("", Shown(new[] { play.Dummy1, play.Dummy4, play.Dummy1_Camera, play.Dummy4_Camera }));
 		Assert.True(GameObject.Find("Slide_Camera").GetComponent<SmoothFollow>().enabled);
+		Assert.NotNull(GameObject.Find("Slide_Camera_Button"));
 	}
 
 	[Fact]
@@ -282,7 +285,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void The_arrow_bobs_and_from_level_13_a_second_tween_drives_it()
+	public void The_arrow_bobs_and_from_level_13_toward_the_conditional_point()
 	{
 		Load("Level_Selection_Scene");
 		Transform arrow = GameObject.Find("Arrow").transform;
