@@ -6,9 +6,10 @@ using UnityStandardAssets.Utility;
 using Xunit;
 
 /// <summary>
-/// One test a job of ../shared/JOBS.md, through the game's scripts in the example's scenes.
+/// One test for each thing the game offers a player, through the game's scripts in the example's
+/// scenes.
 /// </summary>
-public class JobTests : GameTest
+public class FeatureTests : GameTest
 {
 	[Fact]
 	public void Splash_hands_the_saved_settings_on_and_opens_the_main_menu_after_three_seconds()
