@@ -237,17 +237,15 @@ public class Blue_Slide_Script : MonoBehaviour {
                 }
                 if (PlayerPrefs.GetInt("Rag_Doll_Mode") == 2 && PlayerPrefs.GetInt("Back_Pose") == 1)
                 {
-                    GameObject Instanvce = null;
-
-                    Instanvce = (GameObject)Instantiate(Remy_Belly_AC, this_Slide_Initial_Back_Point.transform.position, this_Slide_Initial_Back_Point.transform.rotation);
-                    Instanvce.gameObject.transform.position = this_Slide_Initial_Back_Point.transform.position;
-                    Instanvce.gameObject.transform.rotation = this_Slide_Initial_Back_Point.transform.rotation;
+                    GameObject Instance = (GameObject)Instantiate(Remy_Belly_AC, this_Slide_Initial_Back_Point.transform.position, this_Slide_Initial_Back_Point.transform.rotation);
+                    Instance.gameObject.transform.position = this_Slide_Initial_Back_Point.transform.position;
+                    Instance.gameObject.transform.rotation = this_Slide_Initial_Back_Point.transform.rotation;
                     gameObject.tag = "Untagged";
                     // Decision is set true for Back_Pose 1 and false for Back_Pose 2, always on
                     // the spawned copy. The prefab root must carry an Animator, otherwise
                     // GetComponent returns null and SetBool throws.
-                    Instanvce.GetComponent<Animator>().SetBool("Decision", true);
-                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
+                    Instance.GetComponent<Animator>().SetBool("Decision", true);
+                    print("animator value = " + Instance.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     Player_Cam_1.SetActive(false);
                     Player_Cam_2.SetActive(false);
@@ -262,15 +260,14 @@ public class Blue_Slide_Script : MonoBehaviour {
                 }
                 if (PlayerPrefs.GetInt("Rag_Doll_Mode") == 2 && PlayerPrefs.GetInt("Back_Pose") == 2)
                 {
-                    GameObject Instanvce = null;
                     // The animated belly pose starts at this_Slide_Initaial_Animation_Belly_Point,
                     // not at this_Slide_Initial_Belly_Point used by the ragdoll belly branches, so
                     // the two points can be placed separately.
-                    Instanvce = (GameObject)Instantiate(Remy_Belly_AC, this_Slide_Initaial_Animation_Belly_Point.transform.position, this_Slide_Initaial_Animation_Belly_Point.transform.rotation);
-                    Instanvce.gameObject.transform.position = this_Slide_Initaial_Animation_Belly_Point.transform.position;
-                    Instanvce.gameObject.transform.rotation = this_Slide_Initaial_Animation_Belly_Point.transform.rotation;
-                    Instanvce.GetComponent<Animator>().SetBool("Decision", false);
-                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
+                    GameObject Instance = (GameObject)Instantiate(Remy_Belly_AC, this_Slide_Initaial_Animation_Belly_Point.transform.position, this_Slide_Initaial_Animation_Belly_Point.transform.rotation);
+                    Instance.gameObject.transform.position = this_Slide_Initaial_Animation_Belly_Point.transform.position;
+                    Instance.gameObject.transform.rotation = this_Slide_Initaial_Animation_Belly_Point.transform.rotation;
+                    Instance.GetComponent<Animator>().SetBool("Decision", false);
+                    print("animator value = " + Instance.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     gameObject.tag = "Untagged";
                     Player_Cam_1.SetActive(false);
@@ -320,13 +317,11 @@ public class Blue_Slide_Script : MonoBehaviour {
                 if (PlayerPrefs.GetInt("Rag_Doll_Mode") == 2 && PlayerPrefs.GetInt("Back_Pose") == 1)
                 {
                     print("Should be on Belly");
-                    GameObject Instanvce = null;
-
-                    Instanvce = (GameObject)Instantiate(Strange_1_Belly_AC, this_Slide_Initial_Back_Point.transform.position, this_Slide_Initial_Back_Point.transform.rotation);
-                    Instanvce.gameObject.transform.position = this_Slide_Initial_Back_Point.transform.position;
-                    Instanvce.gameObject.transform.rotation = this_Slide_Initial_Back_Point.transform.rotation;
-                    Instanvce.GetComponent<Animator>().SetBool("Decision", true);
-                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
+                    GameObject Instance = (GameObject)Instantiate(Strange_1_Belly_AC, this_Slide_Initial_Back_Point.transform.position, this_Slide_Initial_Back_Point.transform.rotation);
+                    Instance.gameObject.transform.position = this_Slide_Initial_Back_Point.transform.position;
+                    Instance.gameObject.transform.rotation = this_Slide_Initial_Back_Point.transform.rotation;
+                    Instance.GetComponent<Animator>().SetBool("Decision", true);
+                    print("animator value = " + Instance.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     gameObject.tag = "Untagged";
                     Player_Cam_1.SetActive(false);
@@ -340,14 +335,13 @@ public class Blue_Slide_Script : MonoBehaviour {
                 if (PlayerPrefs.GetInt("Rag_Doll_Mode") == 2 && PlayerPrefs.GetInt("Back_Pose") == 2)
                 {
                     print("Should be on Belly");
-                    GameObject Instanvce = null;
-                    Instanvce = (GameObject)Instantiate(Strange_1_Belly_AC, this_Slide_Initaial_Animation_Belly_Point.transform.position, this_Slide_Initaial_Animation_Belly_Point.transform.rotation);
-                    Instanvce.gameObject.transform.position = this_Slide_Initaial_Animation_Belly_Point.transform.position;
-                    Instanvce.gameObject.transform.rotation = this_Slide_Initaial_Animation_Belly_Point.transform.rotation;
+                    GameObject Instance = (GameObject)Instantiate(Strange_1_Belly_AC, this_Slide_Initaial_Animation_Belly_Point.transform.position, this_Slide_Initaial_Animation_Belly_Point.transform.rotation);
+                    Instance.gameObject.transform.position = this_Slide_Initaial_Animation_Belly_Point.transform.position;
+                    Instance.gameObject.transform.rotation = this_Slide_Initaial_Animation_Belly_Point.transform.rotation;
                     col.gameObject.SetActive(false);
                     gameObject.tag = "Untagged";
-                    Instanvce.GetComponent<Animator>().SetBool("Decision", false);
-                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
+                    Instance.GetComponent<Animator>().SetBool("Decision", false);
+                    print("animator value = " + Instance.GetComponent<Animator>().GetBool("Decision"));
                     Player_Cam_1.SetActive(false);
                     Player_Cam_2.SetActive(false);
                     Player_Cam_3.SetActive(false);
@@ -395,14 +389,12 @@ public class Blue_Slide_Script : MonoBehaviour {
                 if (PlayerPrefs.GetInt("Rag_Doll_Mode") == 2 && PlayerPrefs.GetInt("Back_Pose") == 1)
                 {
                     print("Should be on Belly");
-                    GameObject Instanvce = null;
-
-                    Instanvce = (GameObject)Instantiate(Malcolm_Belly_AC, this_Slide_Initial_Back_Point.transform.position, this_Slide_Initial_Back_Point.transform.rotation);
-                    Instanvce.gameObject.transform.position = this_Slide_Initial_Back_Point.transform.position;
-                    Instanvce.gameObject.transform.rotation = this_Slide_Initial_Back_Point.transform.rotation;
+                    GameObject Instance = (GameObject)Instantiate(Malcolm_Belly_AC, this_Slide_Initial_Back_Point.transform.position, this_Slide_Initial_Back_Point.transform.rotation);
+                    Instance.gameObject.transform.position = this_Slide_Initial_Back_Point.transform.position;
+                    Instance.gameObject.transform.rotation = this_Slide_Initial_Back_Point.transform.rotation;
                     gameObject.tag = "Untagged";
-                    Instanvce.GetComponent<Animator>().SetBool("Decision", true);
-                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
+                    Instance.GetComponent<Animator>().SetBool("Decision", true);
+                    print("animator value = " + Instance.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     Player_Cam_1.SetActive(false);
                     Player_Cam_2.SetActive(false);
@@ -415,13 +407,12 @@ public class Blue_Slide_Script : MonoBehaviour {
                 if (PlayerPrefs.GetInt("Rag_Doll_Mode") == 2 && PlayerPrefs.GetInt("Back_Pose") == 2)
                 {
                     print("Should be on Belly");
-                    GameObject Instanvce = null;
-                    Instanvce = (GameObject)Instantiate(Malcolm_Belly_AC, this_Slide_Initaial_Animation_Belly_Point.transform.position, this_Slide_Initaial_Animation_Belly_Point.transform.rotation);
-                    Instanvce.gameObject.transform.position = this_Slide_Initaial_Animation_Belly_Point.transform.position;
-                    Instanvce.gameObject.transform.rotation = this_Slide_Initaial_Animation_Belly_Point.transform.rotation;
+                    GameObject Instance = (GameObject)Instantiate(Malcolm_Belly_AC, this_Slide_Initaial_Animation_Belly_Point.transform.position, this_Slide_Initaial_Animation_Belly_Point.transform.rotation);
+                    Instance.gameObject.transform.position = this_Slide_Initaial_Animation_Belly_Point.transform.position;
+                    Instance.gameObject.transform.rotation = this_Slide_Initaial_Animation_Belly_Point.transform.rotation;
                     gameObject.tag = "Untagged";
-                    Instanvce.GetComponent<Animator>().SetBool("Decision", false);
-                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
+                    Instance.GetComponent<Animator>().SetBool("Decision", false);
+                    print("animator value = " + Instance.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     Player_Cam_1.SetActive(false);
                     Player_Cam_2.SetActive(false);
@@ -470,14 +461,12 @@ public class Blue_Slide_Script : MonoBehaviour {
                 if (PlayerPrefs.GetInt("Rag_Doll_Mode") == 2 && PlayerPrefs.GetInt("Back_Pose") == 1)
                 {
                     print("Should be on Belly");
-                    GameObject Instanvce = null;
-
-                    Instanvce = (GameObject)Instantiate(Strange_2_Belly_AC, this_Slide_Initial_Back_Point.transform.position, this_Slide_Initial_Back_Point.transform.rotation);
-                    Instanvce.gameObject.transform.position = this_Slide_Initial_Back_Point.transform.position;
-                    Instanvce.gameObject.transform.rotation = this_Slide_Initial_Back_Point.transform.rotation;
+                    GameObject Instance = (GameObject)Instantiate(Strange_2_Belly_AC, this_Slide_Initial_Back_Point.transform.position, this_Slide_Initial_Back_Point.transform.rotation);
+                    Instance.gameObject.transform.position = this_Slide_Initial_Back_Point.transform.position;
+                    Instance.gameObject.transform.rotation = this_Slide_Initial_Back_Point.transform.rotation;
                     gameObject.tag = "Untagged";
-                    Instanvce.GetComponent<Animator>().SetBool("Decision", true);
-                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
+                    Instance.GetComponent<Animator>().SetBool("Decision", true);
+                    print("animator value = " + Instance.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     Player_Cam_1.SetActive(false);
                     Player_Cam_2.SetActive(false);
@@ -490,13 +479,12 @@ public class Blue_Slide_Script : MonoBehaviour {
                 if (PlayerPrefs.GetInt("Rag_Doll_Mode") == 2 && PlayerPrefs.GetInt("Back_Pose") == 2)
                 {
                     print("Should be on Belly");
-                    GameObject Instanvce = null;
-                    Instanvce = (GameObject)Instantiate(Strange_2_Belly_AC, this_Slide_Initaial_Animation_Belly_Point.transform.position, this_Slide_Initaial_Animation_Belly_Point.transform.rotation);
-                    Instanvce.gameObject.transform.position = this_Slide_Initaial_Animation_Belly_Point.transform.position;
-                    Instanvce.gameObject.transform.rotation = this_Slide_Initaial_Animation_Belly_Point.transform.rotation;
+                    GameObject Instance = (GameObject)Instantiate(Strange_2_Belly_AC, this_Slide_Initaial_Animation_Belly_Point.transform.position, this_Slide_Initaial_Animation_Belly_Point.transform.rotation);
+                    Instance.gameObject.transform.position = this_Slide_Initaial_Animation_Belly_Point.transform.position;
+                    Instance.gameObject.transform.rotation = this_Slide_Initaial_Animation_Belly_Point.transform.rotation;
                     gameObject.tag = "Untagged";
-                    Instanvce.GetComponent<Animator>().SetBool("Decision", false);
-                    print("animator value = " + Instanvce.GetComponent<Animator>().GetBool("Decision"));
+                    Instance.GetComponent<Animator>().SetBool("Decision", false);
+                    print("animator value = " + Instance.GetComponent<Animator>().GetBool("Decision"));
                     col.gameObject.SetActive(false);
                     Player_Cam_1.SetActive(false);
                     Player_Cam_2.SetActive(false);
