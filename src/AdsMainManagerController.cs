@@ -272,8 +272,7 @@ public class AdsMainManagerController : MonoBehaviour
             // Ordered mode tries positions 0, 1, 2 and so on, once each, until a network shows. If
             // no entry exists at position 0, it goes straight to the StartApp banner.
             int rem_attempt = 0;
-            string adnetwork_name = string.Empty;
-            adnetwork_name = get_adnetworkname(3, rem_attempt);
+            string adnetwork_name = get_adnetworkname(3, rem_attempt);
             while (adnetwork_name != "no_namefound")
             {
                 if (show_bannerNetworks(adnetwork_name))
@@ -417,9 +416,8 @@ public class AdsMainManagerController : MonoBehaviour
             // Counts how many times the ordered list ran out. The list is restarted until it has
             // run out 3 times, so with two configured networks up to 6 show attempts are made
             // before the fallback.
-            int lastide_tries = 0;
-            string adnetwork_name = string.Empty;
-            adnetwork_name = get_adnetworkname(0, rem_attempt);
+            int list_end_tries = 0;
+            string adnetwork_name = get_adnetworkname(0, rem_attempt);
             while (adnetwork_name != "no_namefound")
             {
                 if (show_ADnetworks(adnetwork_name))
@@ -430,10 +428,10 @@ public class AdsMainManagerController : MonoBehaviour
                 adnetwork_name = get_adnetworkname(0, rem_attempt);
                 if (adnetwork_name == "no_namefound")
                 {
-                    lastide_tries++;
+                    list_end_tries++;
                     // On the third exhaustion, adnetwork_name stays "no_namefound", which ends the
                     // while loop.
-                    if (lastide_tries != 3)
+                    if (list_end_tries != 3)
                     {
                         rem_attempt = 0;
                         adnetwork_name = get_adnetworkname(0, rem_attempt);
@@ -550,9 +548,8 @@ public class AdsMainManagerController : MonoBehaviour
         if (!SelteMex.MelrovikAds.Ad_RoundRobin)
         {
             int rem_attempt = 0;
-            int lastide_tries = 0;
-            string adnetwork_name = string.Empty;
-            adnetwork_name = get_adnetworkname(1, rem_attempt);
+            int list_end_tries = 0;
+            string adnetwork_name = get_adnetworkname(1, rem_attempt);
             while (adnetwork_name != "no_namefound")
             {
                 if (show_ADnetworks(adnetwork_name))
@@ -563,8 +560,8 @@ public class AdsMainManagerController : MonoBehaviour
                 adnetwork_name = get_adnetworkname(1, rem_attempt);
                 if (adnetwork_name == "no_namefound")
                 {
-                    lastide_tries++;
-                    if (lastide_tries != 3)
+                    list_end_tries++;
+                    if (list_end_tries != 3)
                     {
                         rem_attempt = 0;
                         adnetwork_name = get_adnetworkname(1, rem_attempt);
@@ -674,9 +671,8 @@ public class AdsMainManagerController : MonoBehaviour
         if (!SelteMex.MelrovikAds.Ad_RoundRobin)
         {
             int rem_attempt = 0;
-            int lastide_tries = 0;
-            string adnetwork_name = string.Empty;
-            adnetwork_name = get_adnetworkname(2, rem_attempt);
+            int list_end_tries = 0;
+            string adnetwork_name = get_adnetworkname(2, rem_attempt);
             while (adnetwork_name != "no_namefound")
             {
                 if (show_ADnetworks(adnetwork_name))
@@ -687,8 +683,8 @@ public class AdsMainManagerController : MonoBehaviour
                 adnetwork_name = get_adnetworkname(2, rem_attempt);
                 if (adnetwork_name == "no_namefound")
                 {
-                    lastide_tries++;
-                    if (lastide_tries != 3)
+                    list_end_tries++;
+                    if (list_end_tries != 3)
                     {
                         rem_attempt = 0;
                         adnetwork_name = get_adnetworkname(2, rem_attempt);
