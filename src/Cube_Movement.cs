@@ -32,7 +32,7 @@ public class Cube_Movement : MonoBehaviour
 		
 		if (Input.GetKeyDown (KeyCode.S))
 		{
-			gameObject.transform.transform.Translate (Vector3.back);
+			gameObject.transform.Translate (Vector3.back);
 		}
 		if (Input.GetKeyDown (KeyCode.D))
 		{

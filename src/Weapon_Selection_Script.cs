@@ -102,9 +102,7 @@ public class Weapon_Selection_Script : MonoBehaviour
 		// 4 - 1 = 3, wrapping to the last one.
 		if ( Checker <= 0 )
 		{
-			int a = 0;
-			a = Vehicles.Length + Checker ;
-			Checker = a;
+			Checker = Vehicles.Length + Checker ;
 		}
 		
 		if (Checker % Vehicles.Length == 0)
